@@ -19,8 +19,12 @@ namespace TELVATO.RandomContactListGenerator
 			}
 			catch (Exception exc)
 			{
-				// Only the message is printed; generation still runs afterwards.
+				// Only the message is printed, and no file is written; /h still shows help.
 				Console.WriteLine(exc.Message);
+				if (showHelp == false)
+				{
+					return;
+				}
 			}
 
 			// Help takes priority: no file is written when /h appears anywhere.

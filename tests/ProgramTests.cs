@@ -43,10 +43,10 @@ namespace TELVATO.RandomContactListGenerator.Tests
 		}
 
 		[Fact]
-		public void BadArgumentPrintsErrorAndWritesDefaults()
+		public void BadArgumentPrintsErrorAndWritesNoFile()
 		{
 			Assert.Contains("format", Run("/r x"));
-			Assert.Equal(1000, File.ReadAllLines(Path.Combine(folder, "output.csv")).Length);
+			Assert.False(File.Exists(Path.Combine(folder, "output.csv")));
 		}
 	}
 }
