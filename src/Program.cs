@@ -54,7 +54,7 @@ namespace TELVATO.RandomContactListGenerator
 
 		static void GetArguments(string[] args, ref string filename, ref int lines, ref bool showHelp)
 		{
-			List<string> arguments = args.ToList<string>();
+			List<string> arguments = args.ToList();
 
 			// /h
 			if (arguments.Contains("/h", StringComparer.OrdinalIgnoreCase))
